@@ -49,8 +49,7 @@ namespace DateDiffInDays.DateDiff
                     monthPreceding = 1;
                     dayPreceding = 1;
                     yearPreceding++;
-                    // This runs before the caller's days++ for this step has been counted? No:
-                    // days was already incremented, so the logged count includes this day.
+                    // The caller has already counted this day, so the logged count includes it.
                     Logger.GetLogger().Log("Reached year: " + yearPreceding + " - Days: " + days);
                 }
                 else
